@@ -1,6 +1,28 @@
 namespace torneTec.DiagnosticInstrumentsLib4
 {
     /// <summary>
+    /// Source interface of the fault-code instrument's events. Its Guid is the IID that the event provider's Init
+    /// asks FindConnectionPoint for, so the two must stay identical.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("544A6AE4-5B8F-4E56-8224-637EF31AEB08")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface IDsDTCInstrumentEvents
+    {
+    }
+
+    /// <summary>
+    /// Events interface that a caller sees on the control. ComEventInterface names the provider
+    /// that the runtime creates with the control to connect sinks to its connection point.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterface(typeof(IDsDTCInstrumentEvents), typeof(IDsDTCInstrumentEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface IDsDTCInstrumentEvents_Event
+    {
+    }
+
+    /// <summary>
     /// Sink object registered with the control's event connection point. The class is hidden from
     /// the type library and exposes no class interface, so COM sees only the events interface.
     /// </summary>
@@ -51,11 +73,58 @@ namespace torneTec.DiagnosticInstrumentsLib4
         {
             this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
         }
+        /// <summary>
+        /// Disconnects every registered sink by its cookie and releases the connection point. Errors
+        /// are swallowed because the control may already be gone. Named Finalize so that Dispose can
+        /// call it; it is no destructor.
+        /// </summary>
+        public void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (this.m_ConnectionPoint != null)
+                    {
+                        foreach (IDsDTCInstrumentEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
         public void Dispose()
         {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+    }
+
+    /// <summary>
+    /// Source interface of the universal instrument's events. Its Guid is the IID that the event provider's Init
+    /// asks FindConnectionPoint for, so the two must stay identical.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("5B9358B5-8BAB-40F4-B525-85DF7F5E8E01")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface IDsUniversalDiagnosticInstrumentEvents
+    {
+    }
+
+    /// <summary>
+    /// Events interface that a caller sees on the control. ComEventInterface names the provider
+    /// that the runtime creates with the control to connect sinks to its connection point.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterface(typeof(IDsUniversalDiagnosticInstrumentEvents), typeof(IDsUniversalDiagnosticInstrumentEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface IDsUniversalDiagnosticInstrumentEvents_Event
+    {
     }
 
     /// <summary>
@@ -103,11 +172,47 @@ namespace torneTec.DiagnosticInstrumentsLib4
         {
             this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
         }
+        /// <summary>
+        /// Disconnects every registered sink by its cookie and releases the connection point. Errors
+        /// are swallowed because the control may already be gone. Named Finalize so that Dispose can
+        /// call it; it is no destructor.
+        /// </summary>
+        public void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (this.m_ConnectionPoint != null)
+                    {
+                        foreach (IDsUniversalDiagnosticInstrumentEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
         public void Dispose()
         {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+    }
+
+    /// <summary>
+    /// Coclass interface of the fault-code instrument. CoClass lets a caller write new DTCInstrument(), which
+    /// activates DTCInstrumentClass through COM; the Guid is that of the default interface.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("8639ACE1-F02C-4786-BF91-DA103204BA43")]
+    [System.Runtime.InteropServices.CoClass(typeof(DTCInstrumentClass))]
+    public interface DTCInstrument : IDsDTCInstrument, IDsDTCInstrumentEvents_Event
+    {
     }
 
     /// <summary>
@@ -270,6 +375,17 @@ namespace torneTec.DiagnosticInstrumentsLib4
     {
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden), System.Runtime.InteropServices.DispId(1102)]
 	    void DisplayHelp([System.Runtime.InteropServices.In] int HelpId, [System.Runtime.InteropServices.In] int lCallerHandle);
+    }
+
+    /// <summary>
+    /// Coclass interface of the universal instrument. CoClass lets a caller write new UniversalDiagnosticInstrument(), which
+    /// activates UniversalDiagnosticInstrumentClass through COM; the Guid is that of the default interface.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("4F47497E-0609-4DC1-91E1-6267367FC0B7")]
+    [System.Runtime.InteropServices.CoClass(typeof(UniversalDiagnosticInstrumentClass))]
+    public interface UniversalDiagnosticInstrument : IDsUniversalDiagnosticInstrument, IDsUniversalDiagnosticInstrumentEvents_Event
+    {
     }
 
     /// <summary>
