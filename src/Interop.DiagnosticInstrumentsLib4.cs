@@ -1,8 +1,8 @@
 namespace torneTec.DiagnosticInstrumentsLib4
 {
     /// <summary>
-    /// Source interface of the fault-code instrument's events. Its Guid is the IID that the event provider's Init
-    /// asks FindConnectionPoint for, so the two must stay identical.
+    /// Source interface of the fault-code instrument's events. Its Guid is the IID that the event
+    /// provider's Init asks FindConnectionPoint for, so the two must stay identical.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("544A6AE4-5B8F-4E56-8224-637EF31AEB08")]
@@ -74,9 +74,9 @@ namespace torneTec.DiagnosticInstrumentsLib4
             this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
         }
         /// <summary>
-        /// Disconnects every registered sink by its cookie and releases the connection point. Errors
-        /// are swallowed because the control may already be gone. Named Finalize so that Dispose can
-        /// call it; it is no destructor.
+        /// Disconnects every registered sink by its cookie and releases the connection point.
+        /// Errors are swallowed because the control may already be gone. Named Finalize so that
+        /// Dispose can call it; it is no destructor.
         /// </summary>
         public void Finalize()
         {
@@ -106,8 +106,8 @@ namespace torneTec.DiagnosticInstrumentsLib4
     }
 
     /// <summary>
-    /// Source interface of the universal instrument's events. Its Guid is the IID that the event provider's Init
-    /// asks FindConnectionPoint for, so the two must stay identical.
+    /// Source interface of the universal instrument's events. Its Guid is the IID that the event
+    /// provider's Init asks FindConnectionPoint for, so the two must stay identical.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("5B9358B5-8BAB-40F4-B525-85DF7F5E8E01")]
@@ -173,9 +173,9 @@ namespace torneTec.DiagnosticInstrumentsLib4
             this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
         }
         /// <summary>
-        /// Disconnects every registered sink by its cookie and releases the connection point. Errors
-        /// are swallowed because the control may already be gone. Named Finalize so that Dispose can
-        /// call it; it is no destructor.
+        /// Disconnects every registered sink by its cookie and releases the connection point.
+        /// Errors are swallowed because the control may already be gone. Named Finalize so that
+        /// Dispose can call it; it is no destructor.
         /// </summary>
         public void Finalize()
         {
@@ -205,8 +205,9 @@ namespace torneTec.DiagnosticInstrumentsLib4
     }
 
     /// <summary>
-    /// Coclass interface of the fault-code instrument. CoClass lets a caller write new DTCInstrument(), which
-    /// activates DTCInstrumentClass through COM; the Guid is that of the default interface.
+    /// Coclass interface of the fault-code instrument. CoClass lets a caller write new
+    /// DTCInstrument(), which activates DTCInstrumentClass through COM; the Guid is that of the
+    /// default interface.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("8639ACE1-F02C-4786-BF91-DA103204BA43")]
@@ -378,8 +379,9 @@ namespace torneTec.DiagnosticInstrumentsLib4
     }
 
     /// <summary>
-    /// Coclass interface of the universal instrument. CoClass lets a caller write new UniversalDiagnosticInstrument(), which
-    /// activates UniversalDiagnosticInstrumentClass through COM; the Guid is that of the default interface.
+    /// Coclass interface of the universal instrument. CoClass lets a caller write new
+    /// UniversalDiagnosticInstrument(), which activates UniversalDiagnosticInstrumentClass through
+    /// COM; the Guid is that of the default interface.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("4F47497E-0609-4DC1-91E1-6267367FC0B7")]
