@@ -34,8 +34,7 @@ namespace torneTec.DiagnosticInstrumentsLib4.Tests
             RecordingConnectionPointContainer container = new RecordingConnectionPointContainer();
             object provider = System.Activator.CreateInstance(joined.EventProvider, container);
             joined.EventProvider.GetMethod("Init", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(provider, null);
-            System.Guid declared = new System.Guid(((System.Runtime.InteropServices.GuidAttribute)System.Attribute.GetCustomAttribute(eventsInterface, typeof(System.Runtime.InteropServices.GuidAttribute))).Value);
-            Xunit.Assert.Equal(declared, container.Asked);
+            Xunit.Assert.Equal(eventsInterface.GUID, container.Asked);
 
             System.Reflection.TargetInvocationException thrown = Xunit.Assert.Throws<System.Reflection.TargetInvocationException>(() => System.Activator.CreateInstance(joined.EventProvider, new object()));
             Xunit.Assert.IsType<System.InvalidCastException>(thrown.InnerException);
