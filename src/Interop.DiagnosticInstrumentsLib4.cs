@@ -56,22 +56,22 @@ namespace torneTec.DiagnosticInstrumentsLib4
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tp = null;
-            System.Runtime.InteropServices.ComTypes.IConnectionPointContainer CPC = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target);
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target;
             // IID of the events interface in byte form. It must stay identical to the interface's
             // declared GUID or FindConnectionPoint finds nothing.
-            System.Guid tmp = new System.Guid(new byte[] { 228, 106, 74, 84, 143, 91, 86, 78, 130, 36, 99, 126, 243, 26, 235, 8 });
-            CPC.FindConnectionPoint(ref tmp, out tp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tp;
+            System.Guid iid = new System.Guid(new byte[] { 228, 106, 74, 84, 143, 91, 86, 78, 130, 36, 99, 126, 243, 26, 235, 8 });
+            connectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>
-        /// A_1 must implement IConnectionPointContainer, otherwise the cast throws
-        /// InvalidCastException here.
+        /// connectionPointContainer must implement IConnectionPointContainer, otherwise the cast
+        /// throws InvalidCastException here.
         /// </summary>
-        public IDsDTCInstrumentEvents_EventProvider(object A_1)
+        public IDsDTCInstrumentEvents_EventProvider(object connectionPointContainer)
         {
-            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
+            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, false);
         }
         /// <summary>
         /// Disconnects every registered sink by its cookie and releases the connection point.
@@ -160,17 +160,17 @@ namespace torneTec.DiagnosticInstrumentsLib4
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tp = null;
-            System.Runtime.InteropServices.ComTypes.IConnectionPointContainer CPC = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target);
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target;
             // Must match the universal events interface GUID byte for byte.
-            System.Guid tmp = new System.Guid(new byte[] { 181, 88, 147, 91, 171, 139, 244, 64, 181, 37, 133, 223, 127, 94, 142, 1 });
-            CPC.FindConnectionPoint(ref tmp, out tp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tp;
+            System.Guid iid = new System.Guid(new byte[] { 181, 88, 147, 91, 171, 139, 244, 64, 181, 37, 133, 223, 127, 94, 142, 1 });
+            connectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
-        public IDsUniversalDiagnosticInstrumentEvents_EventProvider(object A_1)
+        public IDsUniversalDiagnosticInstrumentEvents_EventProvider(object connectionPointContainer)
         {
-            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
+            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, false);
         }
         /// <summary>
         /// Disconnects every registered sink by its cookie and releases the connection point.
