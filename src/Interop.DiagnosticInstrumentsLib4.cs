@@ -2,7 +2,7 @@ namespace torneTec.DiagnosticInstrumentsLib4
 {
     /// <summary>
     /// Source interface of the fault-code instrument's events. Its Guid is the IID that the event
-    /// provider's Init asks FindConnectionPoint for, so the two must stay identical.
+    /// provider's Init asks FindConnectionPoint for.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("544A6AE4-5B8F-4E56-8224-637EF31AEB08")]
@@ -58,9 +58,7 @@ namespace torneTec.DiagnosticInstrumentsLib4
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target;
-            // IID of the events interface in byte form. It must stay identical to the interface's
-            // declared GUID or FindConnectionPoint finds nothing.
-            System.Guid iid = new System.Guid(new byte[] { 228, 106, 74, 84, 143, 91, 86, 78, 130, 36, 99, 126, 243, 26, 235, 8 });
+            System.Guid iid = typeof(IDsDTCInstrumentEvents).GUID;
             connectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
             this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -107,7 +105,7 @@ namespace torneTec.DiagnosticInstrumentsLib4
 
     /// <summary>
     /// Source interface of the universal instrument's events. Its Guid is the IID that the event
-    /// provider's Init asks FindConnectionPoint for, so the two must stay identical.
+    /// provider's Init asks FindConnectionPoint for.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("5B9358B5-8BAB-40F4-B525-85DF7F5E8E01")]
@@ -162,8 +160,7 @@ namespace torneTec.DiagnosticInstrumentsLib4
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target;
-            // Must match the universal events interface GUID byte for byte.
-            System.Guid iid = new System.Guid(new byte[] { 181, 88, 147, 91, 171, 139, 244, 64, 181, 37, 133, 223, 127, 94, 142, 1 });
+            System.Guid iid = typeof(IDsUniversalDiagnosticInstrumentEvents).GUID;
             connectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
             this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
